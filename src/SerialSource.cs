@@ -1,0 +1,188 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.IO.Ports;
+using System.Threading;
+
+
+namespace SelleMex
+{
+    class SerialSource
+    {
+        public Hashtable sensorsData = new Hashtable();
+        Thread readThread;
+        SerialPort serialPort;
+        bool disconnectPending;
+
+        public SerialSource(string pn)
+        {
+            serialPort = new SerialPort(pn)
+            {
+                DataBits = 8,
+                BaudRate = 115200,
+                ReadTimeout = 5000,
+                Parity = System.IO.Ports.Parity.None,
+                StopBits = System.IO.Ports.StopBits.One,
+                Handshake = System.IO.Ports.Handshake.None
+            };
+            // Read runs on its own thread, so every event below is raised on that thread, not the
+            // UI thread.
+            readThread = new Thread(new ThreadStart(Read));
+            readThread.Start();
+        }
+
+
+        public void Disconnect()
+        {
+            // Only sets the flag. The read loop closes the port on its next pass, within about one
+            // 50 ms read timeout.
+            disconnectPending = true;
+            if (OnUpdateLabel != null)
+                OnUpdateLabel("Не підключено!");
+            if (ConStatusChanged != null)
+                ConStatusChanged(false);
+        }
+
+        void Read()
+        {
+            try
+            {
+                if (OnUpdateLabel != null)
+                    OnUpdateLabel("Підключення...");
+                serialPort.Open();
+                string[] a = new string[3];
+                // Exactly three banner lines are read with the 5000 ms timeout. A timeout here
+                // reaches the outer catch and is reported as a connection error.
+                for (int i = 0; i < 3; i++) a[i] = serialPort.ReadLine();
+                var isCorrectDevice = false;
+                // A match is case-sensitive here because lowercasing happens only in the read
+                // loop. One matching line out of the three is enough.
+                foreach (var b in a)
+                {
+                    if (b.Contains("SLab"))
+                    {
+                        isCorrectDevice = true;
+                        break;
+                    }
+                    if (b.Contains("AS"))
+                    {
+                        isCorrectDevice = true;
+                        break;
+                    }
+                }
+                if (isCorrectDevice)
+                {
+                    if (OnUpdateLabel != null)
+                        OnUpdateLabel("АЦП під'єднано!");
+                    if (ConStatusChanged != null)
+                        ConStatusChanged(true);
+                    // A short timeout keeps the loop checking disconnectPending instead of
+                    // blocking in ReadLine.
+                    serialPort.ReadTimeout = 50;
+                    while (true)
+                    {
+                        if (disconnectPending) { serialPort.Close(); return; }
+                        string input;
+                        try
+                        {
+                            input = serialPort.ReadLine();
+                            input = input.Replace("\r", "");
+                            input = input.ToLower();
+                            // double.Parse uses the current culture, so this relies on a comma
+                            // decimal separator.
+                            input = input.Replace(".", ",");
+                        }
+                        catch
+                        {
+                            // "slab" marks a line to skip. Timeouts, control or non-ASCII
+                            // characters, and a lowercased banner line all end up skipped below.
+                            input = "slab";
+                        }
+                        foreach (char c in input)
+                            if ((c < 32) || (c > 128))
+                            {
+                                input = "slab";
+                            }
+                        // Segments are split on '/', then on '|'. For example, "ab|1,5x2,0/cd|3,0"
+                        // gives ab = 1.5, ab1 = 2.0 and cd = 3.0.
+                        string[] sensors = input.Split(new[] { '/' });
+                        foreach (var s in sensors)
+                        {
+                            if (s == "slab") continue;
+
+                            try
+                            {
+                                var xparts = s.Split(new[] { '|' });
+                                // Only the first two characters form the key. Shorter labels, a
+                                // missing '|' or unparsable numbers throw and drop only that
+                                // segment.
+                                var label = xparts[0].Substring(0, 2);
+
+                                if (xparts[1].Contains("x")) // i.e. d06: 34,5x36,6
+                                {
+                                    // this goes to the "second value"
+                                    var v1 = xparts[1].Split(new[] { 'x' })[1];
+                                    xparts[1] = xparts[1].Split(new[] { 'x' })[0];
+                                    if (sensorsData.Contains(label + "1"))
+                                        sensorsData[label + "1"] = double.Parse(v1);
+                                    else
+                                        sensorsData.Add(label + "1", double.Parse(v1));
+                                }
+
+                                if (sensorsData.Contains(label))
+                                    sensorsData[label] = double.Parse(xparts[1]);
+                                else
+                                    sensorsData.Add(label, double.Parse(xparts[1]));
+
+                                if (OnUpdateStatus != null)
+                                {
+                                    // Handlers receive the same table that this thread keeps
+                                    // updating.
+                                    ProgressEventArgs args = new ProgressEventArgs(label, sensorsData);
+                                    OnUpdateStatus(this, args);
+                                }
+                            }
+                            catch (Exception ex) { Debug.WriteLine("discard " + ex.Message); }
+                        }
+                    }
+                }
+                else
+                {
+                    serialPort.Close();
+                    if (OnUpdateLabel != null)
+                        OnUpdateLabel("Під'єднаний пристрій - не АЦП!");
+                    if (ConStatusChanged != null)
+                        ConStatusChanged(false);
+                }
+            }
+            catch
+            {
+                if (OnUpdateLabel != null)
+                    OnUpdateLabel("Помилка з'єднання!");
+                if (ConStatusChanged != null)
+                    ConStatusChanged(false);
+                serialPort.Close();
+
+            }
+        }
+        public delegate void LabelUpdateHandle(string text);
+        public event LabelUpdateHandle OnUpdateLabel;
+
+        /// <summary>
+        /// Handler delegate and event
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public delegate void StatusUpdateHandler(object sender, ProgressEventArgs e);
+
+        public event StatusUpdateHandler OnUpdateStatus;
+
+        /// <summary>
+        /// Handler delegate and event 2
+        /// </summary>
+        /// <param name="connected"></param>
+        public delegate void ConStatusUpdateHandle(bool connected);
+
+        public event ConStatusUpdateHandle ConStatusChanged;
+    }
+}
