@@ -8,7 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Converter;
+using static SelleMex.Converter;
 using Microsoft.VisualBasic;
 
 namespace SelleMex

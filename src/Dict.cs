@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Converter;
+using static SelleMex.Converter;
 
 namespace SelleMex
 {

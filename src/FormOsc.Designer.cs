@@ -460,7 +460,6 @@ namespace SelleMex
             this.trackTriggerValue.TabIndex = 4;
             this.trackTriggerValue.Value = 20;
             this.trackTriggerValue.Scroll += new System.EventHandler(this.triggerChanged);
-            this.trackTriggerValue.SizeChanged += new System.EventHandler(this.triggerChanged);
             // 
             // checkTriggerEnabled
             // 
