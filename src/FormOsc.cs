@@ -18,6 +18,10 @@ namespace SelleMex
 
         public FormOsc()
         {
+            // Clears static channel state that outlives the form instances. It must come before
+            // InitializeComponent, whose channel0..channel3 add themselves to Channel.channels.
+            Channel.channelCount = 0;
+            Channel.channels.Clear();
             InitializeComponent();
             //Контролер OpenGL для роботи в середовищі Windows
             AnT.InitializeContexts();
@@ -339,10 +343,6 @@ namespace SelleMex
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            Channel.channelCount = 0;
-            // Clears static channel state that outlives the form instances.
-            Channel.channels.Clear();
-
             comboBoxPort.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());
             comboBoxPort.SelectedIndex = comboBoxPort.Items.Count - 1;
 

@@ -121,7 +121,7 @@ namespace SelleMex.Tests
     }
 
     /// <summary>A stand-in box from stubs/ on a pty, and what it prints.</summary>
-    sealed class Standin : IDisposable
+    public sealed class Standin : IDisposable
     {
         private readonly Process process;
         private readonly List<string> output = new List<string>();
