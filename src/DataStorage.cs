@@ -514,6 +514,9 @@ namespace SelleMex
             // The saved copy becomes the live set itself, so any later pushes or clears act on
             // that stored entry in dataSets.
             dataSet = dataSets[index];
+            // The saved set's tables are other tables than the ones in view, even under the same
+            // names, so they are bound anew.
+            viewedTable = "";
             if (dataSet.Tables.Count > 0) setTableToView(dataSet.Tables[0].TableName);
         }
 

@@ -31,8 +31,6 @@ namespace SelleMex.Tests
             });
         }
 
-        private static void Answer(string caption, string button) => Ui.Answer(caption, f => Ui.Click(f, button));
-
         /// <summary>Answers a file dialog with a path, as a person typing it would.</summary>
         private static void AnswerFile(string caption, string button, string path)
         {
@@ -106,7 +104,7 @@ namespace SelleMex.Tests
                     storage.pushData("te", 20 + t);
                 }
 
-                Answer("Зберігання даних", "OK");
+                Ui.Answer("Зберігання даних", "OK");
                 Ui.Field<Button>(insert, "buttonSave").PerformClick();
                 Assert.Equal(new[] { "main" }, dbase.Items.Cast<string>());
                 dbase.SelectedIndex = 0;

@@ -82,6 +82,8 @@ namespace SelleMex.Tests
             timer.Start();
         }
 
+        public static void Answer(string caption, string button) => Answer(caption, f => Click(f, button));
+
         /// <summary>Clicks the button with the given text on a modal window.</summary>
         public static void Click(Form form, string text)
         {
