@@ -137,13 +137,13 @@ namespace SelleMex
                 new Tuple<Tuple<double, string>[], string>(
                         new Tuple<double, string>[]
                         {
-                            new Tuple<double, string>(6.241509E+18, "Електрон-вольт"),
+                            new Tuple<double, string>(1.602177E-19, "Електрон-вольт"),
                             new Tuple<double, string>(1, "Джоулів"),
                             new Tuple<double, string>(1000, "Кілоджоулів"),
-                            new Tuple<double, string>(0.239006, "Термокалорій"),
-                            new Tuple<double, string>(0.000239, "Харчових калорій"),
-                            new Tuple<double, string>(0.737562, "Фут-фунтів"),
-                            new Tuple<double, string>(0.000948, "Британських теплових одиниць")
+                            new Tuple<double, string>(4.184, "Термокалорій"),
+                            new Tuple<double, string>(4184, "Харчових калорій"),
+                            new Tuple<double, string>(1.355818, "Фут-фунтів"),
+                            new Tuple<double, string>(1055.056, "Британських теплових одиниць")
                         }, "Енергія"
                     ),
                 new Tuple<Tuple<double, string>[], string>(
@@ -176,8 +176,8 @@ namespace SelleMex
                 new Tuple<Tuple<double, string>[], string>(
                         new Tuple<double, string>[]
                         {
-                            new Tuple<double, string>(1000000, "Мікросекунд"),
-                            new Tuple<double, string>(1000, "Мілісекунд"),
+                            new Tuple<double, string>(0.000001, "Мікросекунд"),
+                            new Tuple<double, string>(0.001, "Мілісекунд"),
                             new Tuple<double, string>(1, "Секунд"),
                             new Tuple<double, string>(60, "Хвилин"),
                             new Tuple<double, string>(3600, "Годин"),
@@ -190,29 +190,29 @@ namespace SelleMex
                         new Tuple<double, string>[]
                         {
                             new Tuple<double, string>(1, "Ват"),
-                            new Tuple<double, string>(0.001, "Кіловат"),
-                            new Tuple<double, string>(0.001341, "Кінських сил"),
-                            new Tuple<double, string>(44.25373, "Фут-фунтів за хвилину"),
-                            new Tuple<double, string>(0.056869, "БТО за хвилину")
+                            new Tuple<double, string>(1000, "Кіловат"),
+                            new Tuple<double, string>(745.6999, "Кінських сил"),
+                            new Tuple<double, string>(0.022597, "Фут-фунтів за хвилину"),
+                            new Tuple<double, string>(17.58427, "БТО за хвилину")
                         }, "Потужність"
                     ),
                 new Tuple<Tuple<double, string>[], string>(
                         new Tuple<double, string>[]
                         {
-                            new Tuple<double, string>(0.986923, "Атмосфер"),
+                            new Tuple<double, string>(1.01325, "Атмосфер"),
                             new Tuple<double, string>(1, "Бар"),
-                            new Tuple<double, string>(100, "Кілопаскалів"),
-                            new Tuple<double, string>(750.1875, "Міліметрів ртутного стовпа"),
-                            new Tuple<double, string>(100000, "Паскалів"),
-                            new Tuple<double, string>(14.50377, "Фунтів на квадратний дюйм")
+                            new Tuple<double, string>(0.01, "Кілопаскалів"),
+                            new Tuple<double, string>(0.001333224, "Міліметрів ртутного стовпа"),
+                            new Tuple<double, string>(0.00001, "Паскалів"),
+                            new Tuple<double, string>(0.0689476, "Фунтів на квадратний дюйм")
                         }, "Тиск"
                     ),
                 new Tuple<Tuple<double, string>[], string>(
                         new Tuple<double, string>[]
                         {
                             new Tuple<double, string>(1, "Градусів"),
-                            new Tuple<double, string>(0.017453, "Радіан"),
-                            new Tuple<double, string>(1.111111, "Град")
+                            new Tuple<double, string>(57.29578, "Радіан"),
+                            new Tuple<double, string>(0.9, "Град")
                         }, "Кут"
                     )
                };

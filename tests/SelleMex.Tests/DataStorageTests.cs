@@ -137,7 +137,7 @@ namespace SelleMex.Tests
                 storage.setTableToView("te");
                 Ui.Answer("Очистити дані", "Yes");
                 storage.clearAllData();
-                Assert.Equal(0, Data.Tables.Count);
+                Assert.Empty(Data.Tables);
                 Assert.Null(grid.DataSource);
                 Assert.Empty(chart.Series[0].Points);
                 Assert.Equal("-", chart.Series[0].Name);
@@ -149,7 +149,7 @@ namespace SelleMex.Tests
                 Ui.Answer("Зберігання даних", "OK");
                 storage.clearAllData();
                 Assert.Single(storage.dataSets);
-                Assert.Equal(0, Data.Tables.Count);
+                Assert.Empty(Data.Tables);
 
                 // Already saved: cleared without asking, but only while a table is bound.
                 Tick(3, "te", 22);
@@ -159,7 +159,7 @@ namespace SelleMex.Tests
                 Assert.Equal(1, Data.Tables["te"].Rows.Count);
                 storage.setTableToView("te");
                 storage.clearAllData();
-                Assert.Equal(0, Data.Tables.Count);
+                Assert.Empty(Data.Tables);
             });
         }
 

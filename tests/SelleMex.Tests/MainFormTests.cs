@@ -82,6 +82,11 @@ namespace SelleMex.Tests
                     Assert.Equal("ac", viewed.TableName);
                     Assert.True(viewed.Columns.Contains("val") && viewed.Columns.Contains("val1"));
                     Assert.Equal(2, Ui.Field<Chart>(form, "chart").Series.Count);
+
+                    var analyze = Ui.Field<AnalyzeControl>(form, "analyzeControl");
+                    Assert.True(analyze.Controls["buttonTangent"].Enabled);
+                    ((Button)analyze.Controls["buttonInterpolate"]).PerformClick();
+                    Assert.Equal(IntervalAutoMode.VariableCount, Ui.Field<Chart>(form, "chart").ChartAreas[0].AxisX.IntervalAutoMode);
                 });
         }
 

@@ -84,6 +84,10 @@ namespace SelleMex.Tests
                     Assert.Equal("Помилка", convert(0, 1, 0, "-460"));
                     Assert.Equal("Помилка", convert(0, 2, 0, "-1"));
                     Assert.Equal("7,570824", convert(1, 9, 1, "2"));
+                    // Every list holds its base unit's amount in one unit.
+                    Assert.Equal("1,5", convert(7, 1, 2, "1500"));
+                    Assert.Equal("1000", convert(8, 1, 0, "1"));
+                    Assert.Equal("101,325", convert(9, 0, 2, "1"));
                     Assert.Equal("1,5", convert(2, 5, 5, "1,5"));
                     Assert.Equal("Помилка", convert(2, 5, 4, "два"));
                 }
