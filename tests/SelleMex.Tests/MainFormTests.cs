@@ -75,6 +75,7 @@ namespace SelleMex.Tests
                     Assert.True(Ui.PumpUntil(() => bar.Items.Count == 3 && data.Tables.Contains("sum")
                         && data.Tables["sum"].Rows.Count > 0, 15000));
                     Assert.True(data.Tables["te"].Rows.Count > 0);
+                    Assert.Equal("АЦП під'єднано!", Ui.Field<Label>(form, "statusLabel").Text);
                     Assert.Contains(bar.Items.Cast<string>(), l => l.StartsWith("Датчик тиску: ") && l.EndsWith(" кПа"));
 
                     bar.SelectedIndex = Ui.Field<System.Collections.Generic.List<string>>(form, "sensorBarNames").IndexOf("ac");
