@@ -20,8 +20,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             DoubleBuffered = true;
             ChartAreas = new Collection<ChartArea>();
-            Series = new SeriesCollection(this);
-            Annotations = new AnnotationCollection(this);
+            Series = new SeriesCollection { owner = this };
+            Annotations = new AnnotationCollection { owner = this };
         }
 
         public Collection<ChartArea> ChartAreas { get; }
@@ -84,10 +84,34 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public double Y { get; set; }
     }
 
-    public class DataPointCollection : Collection<DataPoint>
+    /// <summary>
+    /// A collection whose changes repaint the chart that owns it.
+    /// </summary>
+    public class ChartCollection<T> : Collection<T>
     {
         internal Control owner;
 
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            owner?.Invalidate();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            owner?.Invalidate();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            owner?.Invalidate();
+        }
+    }
+
+    public class DataPointCollection : ChartCollection<DataPoint>
+    {
         // A value that is not a number (an empty cell) is kept as a gap.
         private static double ToDouble(object value)
         {
@@ -104,40 +128,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             Add(new DataPoint { X = Count, Y = ToDouble(y) });
         }
-
-        protected override void InsertItem(int index, DataPoint item)
-        {
-            base.InsertItem(index, item);
-            owner?.Invalidate();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            owner?.Invalidate();
-        }
     }
 
-    public class SeriesCollection : Collection<Series>
+    public class SeriesCollection : ChartCollection<Series>
     {
-        private readonly Control owner;
-
-        internal SeriesCollection(Control chart)
-        {
-            owner = chart;
-        }
-
         protected override void InsertItem(int index, Series item)
         {
             item.Points.owner = owner;
             base.InsertItem(index, item);
-            owner.Invalidate();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            owner.Invalidate();
         }
     }
 
@@ -152,25 +150,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public double X { get; set; }
     }
 
-    public class AnnotationCollection : Collection<VerticalLineAnnotation>
+    public class AnnotationCollection : ChartCollection<VerticalLineAnnotation>
     {
-        private readonly Control owner;
-
-        internal AnnotationCollection(Control chart)
-        {
-            owner = chart;
-        }
-
-        protected override void InsertItem(int index, VerticalLineAnnotation item)
-        {
-            base.InsertItem(index, item);
-            owner.Invalidate();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            owner.Invalidate();
-        }
     }
 }
