@@ -39,7 +39,7 @@ class Board:
             try:
                 data = data[os.write(self.master, data):]
             except BlockingIOError:
-                pass
+                time.sleep(0.01)  # a full pty can answer POLLOUT and still refuse the write
 
     def ns_per_sample(self):
         conversion = (CYCLES[self.sample_time] + 12.5) * PREDIV.get(self.prediv, 6) * 1000 / 72

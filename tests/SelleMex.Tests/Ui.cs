@@ -19,9 +19,19 @@ namespace SelleMex.Tests
     /// </summary>
     static class Ui
     {
-        private static readonly Control marshal;
+        private static readonly object gate = new object();
+        private static Control uiControl;
 
-        static Ui()
+        /// <summary>
+        /// The UI thread's first Control, made on first use: not in a static constructor, where
+        /// waiting for another thread can deadlock the type initializer.
+        /// </summary>
+        private static Control marshal
+        {
+            get { lock (gate) return uiControl ?? (uiControl = StartUiThread()); }
+        }
+
+        private static Control StartUiThread()
         {
             var ready = new ManualResetEvent(false);
             Control created = null;
@@ -35,8 +45,8 @@ namespace SelleMex.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            ready.WaitOne();
-            marshal = created;
+            if (!ready.WaitOne(30000)) throw new TimeoutException("The UI thread made no Control in 30 s.");
+            return created;
         }
 
         public static void Run(Action action)
