@@ -55,6 +55,9 @@ namespace SelleMex
                 // The factor is the same as in KpaToBar, so 150 gives 1.5.
                 case Units.CmToMetr:
                     return input * 0.01;
+                // 1500 gives 1.5.
+                case Units.MsToSec:
+                    return input * 0.001;
                 // 2 gives 19.6133.
                 case Units.GToMs:
                     return input * 9.80665;
@@ -128,7 +131,7 @@ namespace SelleMex
                             new Tuple<double, string>(0.001, "Грам"),
                             new Tuple<double, string>(1, "Кілограм"),
                             new Tuple<double, string>(1000, "Метричних тон"),
-                            new Tuple<double, string>(0.002835, "Унцій"),
+                            new Tuple<double, string>(0.02835, "Унцій"),
                             new Tuple<double, string>(0.453592, "Фунтів"),
                             new Tuple<double, string>(6.350293, "Стоуни"),
                             new Tuple<double, string>(907.1847, "Тон (США)")

@@ -41,7 +41,13 @@ namespace SelleMex
             if (textBoxIn.Text.Length == 0) return;
             // Setting Text raises TextChanged again, so update re-enters once. The nested call
             // finds no comma and converts, and the outer call then converts the same text again.
-            if (textBoxIn.Text.Contains(",")) textBoxIn.Text = textBoxIn.Text.Replace(",", ".");
+            // The caret is put back where it was, so the next digit typed follows the point.
+            if (textBoxIn.Text.Contains(","))
+            {
+                var caret = textBoxIn.SelectionStart;
+                textBoxIn.Text = textBoxIn.Text.Replace(",", ".");
+                textBoxIn.SelectionStart = caret;
+            }
             try
             {
                 int comb_id = comboBoxUnits.SelectedIndex;
@@ -261,21 +267,26 @@ namespace SelleMex
             // Filling the whole client rectangle after base painting covers the standard face and
             // its Text.
             base.OnPaint(pe);
-            pe.Graphics.FillRectangle(new System.Drawing.SolidBrush(back_color), this.ClientRectangle);
+            using (var brush = new System.Drawing.SolidBrush(back_color))
+                pe.Graphics.FillRectangle(brush, this.ClientRectangle);
             pe.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             // The coordinates are fixed pixels and do not scale with Size. The 20-pixel circle at
             // (17, 11) fits inside the default 140 by 45 size.
-            pe.Graphics.DrawEllipse(new System.Drawing.Pen(color), 17, 11, 20, 20);
-            pe.Graphics.DrawLine(new System.Drawing.Pen(color), 22, 21, 33, 21);
-            pe.Graphics.DrawLine(new System.Drawing.Pen(color), 22, 21, 26, 17);
-            pe.Graphics.DrawLine(new System.Drawing.Pen(color), 22, 21, 26, 25);
+            using (var pen = new System.Drawing.Pen(color))
+            using (var pen_alpha = new System.Drawing.Pen(color_alpha))
+            {
+                pe.Graphics.DrawEllipse(pen, 17, 11, 20, 20);
+                pe.Graphics.DrawLine(pen, 22, 21, 33, 21);
+                pe.Graphics.DrawLine(pen, 22, 21, 26, 17);
+                pe.Graphics.DrawLine(pen, 22, 21, 26, 25);
 
-            // Half-transparent white lines, one pixel beside the arrowhead strokes, soften their
-            // edges.
-            pe.Graphics.DrawLine(new System.Drawing.Pen(color_alpha), 22, 20, 26, 16);
-            pe.Graphics.DrawLine(new System.Drawing.Pen(color_alpha), 24, 20, 27, 17);
-            pe.Graphics.DrawLine(new System.Drawing.Pen(color_alpha), 22, 22, 26, 26);
-            pe.Graphics.DrawLine(new System.Drawing.Pen(color_alpha), 24, 22, 27, 25);
+                // Half-transparent white lines, one pixel beside the arrowhead strokes, soften
+                // their edges.
+                pe.Graphics.DrawLine(pen_alpha, 22, 20, 26, 16);
+                pe.Graphics.DrawLine(pen_alpha, 24, 20, 27, 17);
+                pe.Graphics.DrawLine(pen_alpha, 22, 22, 26, 26);
+                pe.Graphics.DrawLine(pen_alpha, 24, 22, 27, 25);
+            }
         }
     }
     public class ButtonZ : Button
@@ -291,7 +302,8 @@ namespace SelleMex
 
         public string DisplayText
         {
-            set { text = value; this.Invalidate(); }
+            // OnPaint draws Text, so the new text goes there too.
+            set { text = value; this.Text = value; this.Invalidate(); }
             get { return text; }
         }
         public Color BZBackColor
@@ -379,8 +391,12 @@ namespace SelleMex
                 textY = this.Height / 2 - 1;
             }
             System.Drawing.Point locate = new System.Drawing.Point(textX, textY);
-            pe.Graphics.FillRectangle(new System.Drawing.SolidBrush(color), this.ClientRectangle);
-            pe.Graphics.DrawString(text, this.Font, new System.Drawing.SolidBrush(this.ForeColor), locate);
+            using (var back = new System.Drawing.SolidBrush(color))
+            using (var fore = new System.Drawing.SolidBrush(this.ForeColor))
+            {
+                pe.Graphics.FillRectangle(back, this.ClientRectangle);
+                pe.Graphics.DrawString(text, this.Font, fore, locate);
+            }
         }
     }
 }// end of namespace SelleMex

@@ -70,11 +70,28 @@ namespace SelleMex
             // Items.Count test below always passes after ControlDisplayed.
             if (dataStorage.dataSets.Length > 0)
             {
-                if (dbase.Items.Count > 0)
+                // With no row selected there is no data set to show.
+                var index = selectedDataSet();
+                if (dbase.Items.Count > 0 && index >= 0)
                 {
-                    dataStorage.setDataSetToView(dbase.SelectedIndex);
+                    dataStorage.setDataSetToView(index);
                 }
             }
+        }
+
+        /// <summary>
+        /// The list may be sorted, so the selected row is found in dataSets by its name and by its
+        /// place among the rows of that name. -1 when no row is selected.
+        /// </summary>
+        private int selectedDataSet()
+        {
+            var name = dbase.SelectedItem as string;
+            var before = 0;
+            for (var i = 0; i < dbase.SelectedIndex; i++)
+                if (Equals(dbase.Items[i], name)) before++;
+            for (var i = 0; i < dataStorage.dataSets.Length; i++)
+                if (dataStorage.dataSets[i].DataSetName == name && before-- == 0) return i;
+            return -1;
         }
 
         /// <summary>
@@ -91,9 +108,9 @@ namespace SelleMex
             {
                 if (dataStorage.dataSets.Length > 0 && dbase.Items.Count > 0)
                 {
-                    // Passes SelectedIndex, not the index under the cursor, so it relies on the
+                    // Takes the selected row, not the row under the cursor, so it relies on the
                     // first click having selected that row.
-                    dataStorage.setDataSetToView(dbase.SelectedIndex);
+                    dataStorage.setDataSetToView(selectedDataSet());
                     // The load event is raised only on double-click, never from the show button.
                     if (DatasetLoded != null)
                         DatasetLoded(this, EventArgs.Empty);
@@ -104,7 +121,7 @@ namespace SelleMex
         private void buttonSortDataset_Click(object sender, System.EventArgs e)
         {
             // Once Sorted is true it stays on, so items added by later refreshes are kept in order
-            // too.
+            // too. The rows then no longer stand in the order of dataSets; see selectedDataSet.
             dbase.Sorted = true;
         }
 

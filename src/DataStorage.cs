@@ -242,9 +242,8 @@ namespace SelleMex
             // если эта таблица была на экране, то нужно добавить значений
             if (sensName == viewedTable)
             {
-                // Uses AddY without an X here, whereas setTableToView plots these rows with AddXY.
-                // The X values of live points and redrawn points may therefore differ.
-                chart.Series[0].Points.AddY(value);
+                // Plotted against time, as setTableToView redraws these rows.
+                chart.Series[0].Points.AddXY(time, value);
                 // The second series is created lazily, the first time a two-channel value arrives
                 // while its table is on screen.
                 if (chart.Series.Count == 1)
@@ -255,11 +254,11 @@ namespace SelleMex
                     lastSeries.BorderWidth = chart.Series[0].BorderWidth;
                     lastSeries.MarkerSize = chart.Series[0].MarkerSize;
                     chart.Series.Add(lastSeries);
-                    chart.Series[1].Points.AddY(value1);
+                    chart.Series[1].Points.AddXY(time, value1);
                 }
                 else
                 {
-                    chart.Series[1].Points.AddY(value1);
+                    chart.Series[1].Points.AddXY(time, value1);
                     Debug.WriteLine("pushTwoData " + time.ToString());
                 }
             }
@@ -289,6 +288,13 @@ namespace SelleMex
                 // example, in an empty row). The catch reports both cases to the user.
                 var index = table.SelectedCells[0].RowIndex;
                 tim = (double)table.Rows[index].Cells[0].Value;
+                // The sensor tables find a note by its time, and a second note at that time would
+                // give their rows two parents, so it is refused like the errors above.
+                if (dataSet.Tables["annotations"].Rows.Cast<DataRow>().Any(r => (double)r["time"] == tim))
+                {
+                    MessageBox.Show("Помилка при додаванні примітки!");
+                    return;
+                }
                 var resultText = Interaction.InputBox("Введіть назву події", "Аннотація");
                 // An empty input or a cancelled input box adds nothing.
                 if (resultText.Length == 0) return;
@@ -321,8 +327,8 @@ namespace SelleMex
             annt.AxisX = chart.ChartAreas[0].AxisX;
             annt.IsInfinitive = true;
             annt.ClipToChartArea = chart.ChartAreas[0].Name;
-            // The name is built from the time, so two notes at the same time produce the same
-            // name.
+            // The name is built from the time, and a time holds one note, so no two lines share
+            // a name.
             annt.Name = "line" + tim;
             annt.LineColor = Color.Red;
             annt.LineWidth = 3;
@@ -353,11 +359,10 @@ namespace SelleMex
                     chart.Series[0].Name = "-";
                     try
                     {
-                        // RemoveAt(1) throws when there is only one series. Annotations.Clear sits
-                        // after it in the same try, so existing annotations are left in place in
-                        // that case.
-                        chart.Series.RemoveAt(1);
+                        // RemoveAt(1) throws when there is only one series, so Annotations.Clear
+                        // comes first, or the annotations would stay in that case.
                         chart.Annotations.Clear();
+                        chart.Series.RemoveAt(1);
                     }
                     catch
                     {
@@ -378,8 +383,8 @@ namespace SelleMex
                     chart.Series[0].Name = "-";
                     try
                     {
-                        chart.Series.RemoveAt(1);
                         chart.Annotations.Clear();
+                        chart.Series.RemoveAt(1);
                     }
                     catch
                     {
@@ -400,8 +405,8 @@ namespace SelleMex
                     chart.Series[0].Name = "-";
                     try
                     {
-                        chart.Series.RemoveAt(1);
                         chart.Annotations.Clear();
+                        chart.Series.RemoveAt(1);
                     }
                     catch
                     {
@@ -493,9 +498,8 @@ namespace SelleMex
 
                     // add data to the charts
                     chart.Series[0].Points.Clear();
-                    // Single-channel tables are plotted with AddY only, so the X values are point
-                    // indices rather than times.
-                    foreach (DataRow row in dataSet.Tables[name].Rows) chart.Series[0].Points.AddY(row["val"]);
+                    // Plotted against time, as pushData adds the live points.
+                    foreach (DataRow row in dataSet.Tables[name].Rows) chart.Series[0].Points.AddXY(row["time"], row["val"]);
 
                     // remove another serie
                     if (!(chart.Series.Count == 1))
@@ -511,9 +515,9 @@ namespace SelleMex
 
         public void setDataSetToView(int index)
         {
-            // The saved copy becomes the live set itself, so any later pushes or clears act on
-            // that stored entry in dataSets.
-            dataSet = dataSets[index];
+            // A copy of the saved set becomes the live set, so later pushes or clears leave the
+            // stored entry in dataSets as it was saved.
+            dataSet = dataSets[index].Copy();
             // The saved set's tables are other tables than the ones in view, even under the same
             // names, so they are bound anew.
             viewedTable = "";

@@ -116,8 +116,8 @@ namespace SelleMex
             //line T
             Gl.glColor3f(50, 50, 50);
             Gl.glBegin(Gl.GL_LINE_STRIP);
-            Gl.glVertex2d(Channel.pos * (pixPerSample + sampleOffset), 0);
-            Gl.glVertex2d(Channel.pos * (pixPerSample + sampleOffset), AnT.Height);
+            Gl.glVertex2d((Channel.pos + sampleOffset) * pixPerSample, 0);
+            Gl.glVertex2d((Channel.pos + sampleOffset) * pixPerSample, AnT.Height);
             Gl.glEnd();
 
             if (checkGridPixel.Checked)
@@ -212,8 +212,8 @@ namespace SelleMex
                 serialPort1.Close();
                 log("---overclock");
                 // This blocks the UI thread until the port reopens, retrying every 300 ms and
-                // ignoring open failures.
-                while (!serialPort1.IsOpen)
+                // ignoring open failures, ten times at most.
+                for (int tries = 0; tries < 10 && !serialPort1.IsOpen; tries++)
                 {
                     try
                     {
@@ -227,6 +227,12 @@ namespace SelleMex
                     }
                 }
                 goingToClosePort = false;
+                if (!serialPort1.IsOpen)
+                {
+                    // The port did not come back, so the form shows it disconnected.
+                    buttonConnect.Text = "Під'єднати";
+                    buttonConnect.Tag = false;
+                }
                 // Asks the device to dump its config so that nsPerSample and the other settings
                 // are resent after reconnecting.
                 sendCmd("d"); //dump internal config
@@ -357,7 +363,8 @@ namespace SelleMex
         public void sendCmd(string cmd)
         {
             log("sendCmd: " + cmd);
-            serialPort1.Write(cmd);
+            // Before the port is open the command is only logged.
+            if (serialPort1.IsOpen) serialPort1.Write(cmd);
         }
 
         private void radioMode_CheckedChanged(object sender, EventArgs e)
@@ -416,9 +423,18 @@ namespace SelleMex
             }
             else
             {
-                serialPort1.PortName = comboBoxPort.Text;
-                buttonConnect.Text = "Підключення...";
-                serialPort1.Open();
+                try
+                {
+                    serialPort1.PortName = comboBoxPort.Text;
+                    buttonConnect.Text = "Підключення...";
+                    serialPort1.Open();
+                }
+                catch (Exception ex)
+                {
+                    // A busy, absent or empty port leaves the form disconnected.
+                    buttonConnect.Text = "Під'єднати";
+                    log(ex.Message);
+                }
             }
         }
     }

@@ -116,6 +116,7 @@ namespace SelleMex
       this.buttonSaveAs.TabIndex = 25;
       this.toolTip1.SetToolTip(this.buttonSaveAs, "Зберегти як");
       this.buttonSaveAs.UseVisualStyleBackColor = false;
+      this.buttonSaveAs.Click += new System.EventHandler(this.buttonSaveAs_Click);
       //
       // buttonImport
       //

@@ -7,6 +7,7 @@ namespace SelleMex
   public partial class InsertControl : UserControl
   {
     public event EventHandler ExportDataClick;
+    public event EventHandler SaveClick;
     public event EventHandler SaveAsClick;
     public event EventHandler OpenClick;
 
@@ -29,6 +30,11 @@ namespace SelleMex
         OpenClick(this, e);
     }
     private void buttonSave_Click(object sender, EventArgs e)
+    {
+      if (SaveClick != null)
+        SaveClick(this, e);
+    }
+    private void buttonSaveAs_Click(object sender, EventArgs e)
     {
       if (SaveAsClick != null)
         SaveAsClick(this, e);

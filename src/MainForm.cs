@@ -5,6 +5,7 @@ using System.Data;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.VisualBasic;
 
 namespace SelleMex
 {
@@ -53,6 +54,7 @@ namespace SelleMex
             ribbon.InsertBtn.Click += (s, e) => showPanel(null);
             ribbon.PrefsBtn.Click += (s, e) => showPanel(null);
 
+            insertControl.SaveClick += insertControl_SaveClick;
             insertControl.SaveAsClick += insertControl_SaveAsClick;
             insertControl.ExportDataClick += insertControl_ExportDataClick;
             insertControl.OpenClick += insertControl_OpenClick;
@@ -159,10 +161,21 @@ namespace SelleMex
             enableAnalysis();
         }
 
-        private void insertControl_SaveAsClick(object sender, EventArgs e)
+        private void insertControl_SaveClick(object sender, EventArgs e)
         {
             dataStorage.saveData();
             dataControl.ControlDisplayed();
+        }
+
+        /// <summary>
+        /// Saves under a name the user gives; an empty or cancelled name saves nothing.
+        /// </summary>
+        private void insertControl_SaveAsClick(object sender, EventArgs e)
+        {
+            var name = Interaction.InputBox("Введіть назву набору даних", "Зберегти як", dataStorage.Dsetname);
+            if (name.Length == 0) return;
+            dataStorage.Dsetname = name;
+            insertControl_SaveClick(sender, e);
         }
 
         private void insertControl_ExportDataClick(object sender, EventArgs e)

@@ -87,8 +87,8 @@ namespace SelleMex
                 this.PrefsBtn.Text = this.LNG.ReadINI("MainWindow", "PropBtn");
             else
                 this.PrefsBtn.Text = "Властивості";
-            this.PrefsBtn.Location = new System.Drawing.Point(this.AnalysisBtn.Location.X + 
-                this.AnalysisBtn.Size.Width + 2, 2);
+            this.PrefsBtn.Location = new System.Drawing.Point(this.InsertBtn.Location.X + 
+                this.InsertBtn.Size.Width + 2, 2);
 
             // Вкладка 7
             if (this.LNG.KeyExists("MainWindow", "WindowsBtn"))

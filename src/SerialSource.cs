@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO.Ports;
 using System.Threading;
 
@@ -88,14 +89,16 @@ namespace SelleMex
                             input = serialPort.ReadLine();
                             input = input.Replace("\r", "");
                             input = input.ToLower();
-                            // double.Parse uses the current culture, so this relies on a comma
-                            // decimal separator.
-                            input = input.Replace(".", ",");
+                            // double.Parse uses the current culture, so the point becomes that
+                            // culture's decimal separator.
+                            input = input.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                         }
-                        catch
+                        catch (TimeoutException)
                         {
                             // "slab" marks a line to skip. Timeouts, control or non-ASCII
                             // characters, and a lowercased banner line all end up skipped below.
+                            // A closed or lost port throws otherwise and ends the loop in the
+                            // outer catch, which reports it.
                             input = "slab";
                         }
                         foreach (char c in input)

@@ -71,11 +71,15 @@ namespace SelleMex
             base.OnPaint(pe);
             var hot = hover && changeColor;
             var fill = pressed ? MouseClickColor : hot ? MouseHoverColor : backColorTB;
-            pe.Graphics.FillRectangle(new SolidBrush(fill), this.ClientRectangle);
-            pe.Graphics.DrawString(this.Text, this.Font, new SolidBrush(hot ? txt_hovercolor : this.ForeColor),
-                new Point(TextLocation_X, TextLocation_Y));
+            using (var back = new SolidBrush(fill))
+            using (var fore = new SolidBrush(hot ? txt_hovercolor : this.ForeColor))
+            {
+                pe.Graphics.FillRectangle(back, this.ClientRectangle);
+                pe.Graphics.DrawString(this.Text, this.Font, fore, new Point(TextLocation_X, TextLocation_Y));
+            }
             if (showBorder)
-                pe.Graphics.DrawRectangle(new Pen(borderColor), 0, 0, this.Width - 1, this.Height - 1);
+                using (var pen = new Pen(borderColor))
+                    pe.Graphics.DrawRectangle(pen, 0, 0, this.Width - 1, this.Height - 1);
         }
     }
 }

@@ -104,6 +104,7 @@ namespace SelleMex.Tests
                 storage.pushTwoData("ac", 0.25, 2.5);
                 Assert.Equal(2, chart.Series.Count);
                 Assert.Equal(2.5, chart.Series[1].Points.Single().Y);
+                Assert.Equal(2.0, chart.Series[1].Points.Single().X);
                 Assert.Equal(0.25, chart.Series[0].Points.Last().Y);
                 storage.pushTwoData("ac", 0.75, 3.5);
                 Assert.Equal(3.5, chart.Series[1].Points.Last().Y);
@@ -200,6 +201,22 @@ namespace SelleMex.Tests
                 var line = (VerticalLineAnnotation)chart.Annotations.Single();
                 Assert.Equal(2.0, line.X);
                 Assert.Equal("ChartArea1", line.ClipToChartArea);
+
+                // A second note on the row is refused, and the data can still be saved.
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                type("Охолодження");
+                Ui.Answer("", "OK");
+                storage.addAnnotation(sensors);
+                Assert.Equal(1, Data.Tables["annotations"].Rows.Count);
+                Assert.Same(line, chart.Annotations.Single());
+                Ui.Answer("Зберігання даних", "OK");
+                storage.saveData();
+                Tick(3, "te", 22);
+
+                // Clearing a one-series chart takes its note lines too.
+                Ui.Answer("Очистити дані", "Yes");
+                storage.clearAllData();
+                Assert.Empty(chart.Annotations);
             });
         }
 
@@ -228,16 +245,25 @@ namespace SelleMex.Tests
                 Assert.Single(chart.Series);
                 Assert.Equal("Датчик температури навколишнього середовища", chart.Series[0].Name);
                 Assert.Equal(new[] { 20.0, 21.0 }, chart.Series[0].Points.Select(p => p.Y));
+                // Redrawn and live points alike stand at their times.
+                Assert.Equal(new[] { 1.0, 2.0 }, chart.Series[0].Points.Select(p => p.X));
 
-                // A saved set shows its first table, though one of that name is in view.
+                // A saved set shows its first table, though one of that name is in view, and
+                // what comes after leaves the saved set as it was.
                 Ui.Answer("Зберігання даних", "OK");
                 storage.saveData();
                 storage.setDataSetToView(0);
-                Assert.Same(storage.dataSets[0], Data);
-                Assert.Same(storage.dataSets[0].Tables["te"], grid.DataSource);
+                Assert.Same(Data.Tables["te"], grid.DataSource);
+                Tick(3, "te", 22);
+                Assert.Equal(new[] { 1.0, 2.0, 3.0 }, chart.Series[0].Points.Select(p => p.X));
+                Assert.Equal(2, storage.dataSets[0].Tables["te"].Rows.Count);
+                Ui.Answer("Очистити дані", "Yes");
+                storage.clearAllData();
+                Assert.Equal(2, storage.dataSets[0].Tables["te"].Rows.Count);
 
+                storage.setDataSetToView(0);
                 storage.setSumTableToView();
-                Assert.Same(storage.dataSets[0].Tables["sum"], grid.DataSource);
+                Assert.Same(Data.Tables["sum"], grid.DataSource);
             });
         }
     
@@ -268,7 +294,7 @@ namespace SelleMex.Tests
                 typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(dbase, new object[] { new MouseEventArgs(MouseButtons.Left, 2, item.X + 2, item.Y + 2, 0) });
                 Assert.Equal(1, loaded);
-                Assert.Same(storage.dataSets[0].Tables["te"], grid.DataSource);
+                Assert.Same(Data.Tables["te"], grid.DataSource);
             });
         }
     }

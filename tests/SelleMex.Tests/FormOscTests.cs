@@ -142,6 +142,31 @@ namespace SelleMex.Tests
         }
 
         [Fact]
+        public void A_port_that_is_closed_or_will_not_open_leaves_the_form_disconnected()
+        {
+            Ui.Run(() =>
+            {
+                var port = osc.Get<SerialPort>("serialPort1");
+                var button = osc.Get<Button>("buttonConnect");
+                port.Close();
+                port.PortName = "/tmp/sellemex-adc-absent";
+                // The board asks for a reopen, and the port does not come back.
+                Ui.Invoke(osc.Form, "incomingData", "---overclock");
+                Assert.False(port.IsOpen);
+                Assert.Equal("Під'єднати", button.Text);
+                Assert.False((bool)button.Tag);
+
+                // Before connecting, a control's command is only logged.
+                osc.Get<RadioButton>("radioModeLogical").Checked = true;
+
+                osc.Get<ComboBox>("comboBoxPort").Text = "/tmp/sellemex-adc-absent";
+                button.PerformClick();
+                Assert.False(port.IsOpen);
+                Assert.Equal("Під'єднати", button.Text);
+            });
+        }
+
+        [Fact]
         public void Display_rules()
         {
             Ui.Run(() =>

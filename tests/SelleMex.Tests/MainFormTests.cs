@@ -113,7 +113,25 @@ namespace SelleMex.Tests
                 Ui.Answer("Зберігання даних", "OK");
                 Ui.Field<Button>(insert, "buttonSave").PerformClick();
                 Assert.Equal(new[] { "main" }, dbase.Items.Cast<string>());
+                Ui.Field<Button>(data, "buttonShowDataset").PerformClick();
+                Assert.Null(table.DataSource);
                 dbase.SelectedIndex = 0;
+                Ui.Field<Button>(data, "buttonShowDataset").PerformClick();
+                Assert.Equal(3, ((DataTable)table.DataSource).Rows.Count);
+
+                // Save As saves under the name typed; a sorted list still shows the set chosen.
+                storage.time = 4;
+                storage.pushData("te", 24);
+                Ui.Answer("Зберегти як", f =>
+                {
+                    Ui.All(f).OfType<TextBox>().Single().Text = "calibration";
+                    Ui.Click(f, "OK");
+                });
+                Ui.Answer("Зберігання даних", "OK");
+                Ui.Field<Button>(insert, "buttonSaveAs").PerformClick();
+                Assert.Equal(new[] { "main", "calibration" }, dbase.Items.Cast<string>());
+                Ui.Field<Button>(data, "buttonSortDataset").PerformClick();
+                dbase.SelectedIndex = 1;
                 Ui.Field<Button>(data, "buttonShowDataset").PerformClick();
                 Assert.Equal(3, ((DataTable)table.DataSource).Rows.Count);
 
@@ -122,8 +140,8 @@ namespace SelleMex.Tests
                 Assert.True(File.Exists(file));
                 AnswerFile("Open", "Open", file);
                 Ui.Field<Button>(insert, "buttonOpen").PerformClick();
-                Assert.Equal(2, dbase.Items.Count);
-                var opened = storage.dataSets[1].Tables["te"];
+                Assert.Equal(3, dbase.Items.Count);
+                var opened = storage.dataSets[2].Tables["te"];
                 Assert.Equal(new[] { 21.0, 22.0, 23.0 }, opened.Rows.Cast<DataRow>().Select(r => (double)r["val"]));
             });
         }

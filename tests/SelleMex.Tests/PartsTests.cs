@@ -54,6 +54,7 @@ namespace SelleMex.Tests
             Assert.Equal(-26.85, Converter.Convert(-300, Converter.Units.CelsToKelv), 9);
             Assert.Equal(1.5, Converter.Convert(150, Converter.Units.CmToMetr), 9);
             Assert.Equal(19.6133, Converter.Convert(2, Converter.Units.GToMs), 9);
+            Assert.Equal(1.5, Converter.Convert(1500, Converter.Units.MsToSec), 9);
             Assert.Equal(42, Converter.Convert(42, Converter.Units.None));
         }
 
@@ -88,8 +89,17 @@ namespace SelleMex.Tests
                     Assert.Equal("1,5", convert(7, 1, 2, "1500"));
                     Assert.Equal("1000", convert(8, 1, 0, "1"));
                     Assert.Equal("101,325", convert(9, 0, 2, "1"));
+                    Assert.Equal("0,02835", convert(3, 5, 3, "1"));
                     Assert.Equal("1,5", convert(2, 5, 5, "1,5"));
                     Assert.Equal("Помилка", convert(2, 5, 4, "два"));
+
+                    // A comma typed after a digit leaves the caret after the point.
+                    convert(2, 4, 3, "1");
+                    input.SelectionStart = 1;
+                    input.SelectedText = ",";
+                    input.SelectedText = "5";
+                    Assert.Equal("1.5", input.Text);
+                    Assert.Equal("150", output.Text);
                 }
                 finally { form.Close(); }
             });
@@ -140,7 +150,8 @@ namespace SelleMex.Tests
                 Assert.Equal(ribbon.FileBtn.Right + 2, ribbon.ExpBtn.Left);
                 Assert.Equal(ribbon.ExpBtn.Right + 2, ribbon.DataBtn.Left);
                 Assert.Equal(ribbon.DataBtn.Right + 2, ribbon.AnalysisBtn.Left);
-                Assert.Equal(ribbon.AnalysisBtn.Right + 2, ribbon.PrefsBtn.Left);
+                Assert.Equal(ribbon.AnalysisBtn.Right + 2, ribbon.InsertBtn.Left);
+                Assert.Equal(ribbon.InsertBtn.Right + 2, ribbon.PrefsBtn.Left);
                 Assert.Equal(ribbon.PrefsBtn.Right + 2, ribbon.WindowsBtn.Left);
 
                 ribbon.AnalysisBtn.PerformClick();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -94,6 +95,38 @@ namespace SelleMex.Tests
                 var port = Ui.Field<SerialPort>(source, "serialPort");
                 Assert.True(Ui.PumpUntil(() => !port.IsOpen));
                 lock (labels) Assert.Equal(new[] { true, false }, statuses);
+            }
+        }
+
+        [Fact]
+        public void Readings_parse_on_a_point_culture_and_a_port_lost_is_reported()
+        {
+            var culture = CultureInfo.DefaultThreadCurrentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("en-US");
+            using (var pty = new Pty())
+            {
+                var source = Open(pty);
+                try
+                {
+                    pty.Send("SLab v2");
+                    pty.Send("");
+                    pty.Send("");
+                    Assert.True(Saw("АЦП під'єднано!"));
+                    pty.Send("ab|1.5");
+                    Assert.True(Ui.PumpUntil(() => source.sensorsData.Contains("ab")));
+                    Assert.Equal(1.5, source.sensorsData["ab"]);
+
+                    // The port closes under the read loop, as when the box is unplugged.
+                    Ui.Field<SerialPort>(source, "serialPort").Close();
+                    Assert.True(Saw("Помилка з'єднання!"));
+                    lock (labels) Assert.Equal(new[] { true, false }, statuses);
+                }
+                finally
+                {
+                    CultureInfo.DefaultThreadCurrentCulture = culture;
+                    // Ends the read thread whatever happened.
+                    source.Disconnect();
+                }
             }
         }
     }
