@@ -346,7 +346,7 @@ namespace SelleMex
             this.trackTime.Name = "trackTime";
             this.trackTime.Size = new System.Drawing.Size(114, 45);
             this.trackTime.TabIndex = 23;
-            this.trackTime.Scroll += new System.EventHandler(this.Form1_Load);
+            this.trackTime.Scroll += new System.EventHandler(this.FormOsc_Load);
             // 
             // labelTrackTime
             // 
@@ -730,8 +730,8 @@ namespace SelleMex
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FormOsc";
             this.Text = "SelleMex";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormOsc_FormClosing);
+            this.Load += new System.EventHandler(this.FormOsc_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

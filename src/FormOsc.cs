@@ -319,7 +319,7 @@ namespace SelleMex
             if (radioButton4.Checked) sendCmd("x3");
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormOsc_FormClosing(object sender, FormClosingEventArgs e)
         {
             goingToClosePort = true;
             serialPort1.Close();
@@ -347,7 +347,7 @@ namespace SelleMex
             if (radio4ChannelsCount.Checked) sendCmd("c4");
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void FormOsc_Load(object sender, EventArgs e)
         {
             comboBoxPort.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());
             comboBoxPort.SelectedIndex = comboBoxPort.Items.Count - 1;

@@ -199,7 +199,7 @@ namespace SelleMex.Tests
                     Assert.True(Channel.newSample());
                     Assert.Equal(0, Channel.pos);
 
-                    // Form1_Load (also trackTime's Scroll) takes maxSamples from the zoom.
+                    // FormOsc_Load (also trackTime's Scroll) takes maxSamples from the zoom.
                     OscFixture.Move(osc.Get<TrackBar>("trackTime"), 2);
                     Assert.Equal(osc.Get<Control>("AnT").Width / 4, Channel.maxSamples);
                     Assert.Equal("1 sample = 4 pixels", osc.Get<Label>("labelTrackTime").Text);
