@@ -21,14 +21,14 @@ namespace SelleMex
             this.listBox1 = new System.Windows.Forms.ListBox();
             this.buttonSend = new System.Windows.Forms.Button();
             this.textSend = new System.Windows.Forms.TextBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.radioButton3 = new System.Windows.Forms.RadioButton();
-            this.radioButton2 = new System.Windows.Forms.RadioButton();
-            this.radioButton1 = new System.Windows.Forms.RadioButton();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.radioButton4 = new System.Windows.Forms.RadioButton();
-            this.radioButton5 = new System.Windows.Forms.RadioButton();
-            this.radioButton6 = new System.Windows.Forms.RadioButton();
+            this.groupDivider = new System.Windows.Forms.GroupBox();
+            this.radioDividerOff = new System.Windows.Forms.RadioButton();
+            this.radioDividerLow = new System.Windows.Forms.RadioButton();
+            this.radioDividerHi = new System.Windows.Forms.RadioButton();
+            this.groupMultiplier = new System.Windows.Forms.GroupBox();
+            this.radioMultiplierOff = new System.Windows.Forms.RadioButton();
+            this.radioMultiplierLow = new System.Windows.Forms.RadioButton();
+            this.radioMultiplierHi = new System.Windows.Forms.RadioButton();
             this.AnT = new Tao.Platform.Windows.SimpleOpenGlControl();
             this.groupStart = new System.Windows.Forms.GroupBox();
             this.radioStartOff = new System.Windows.Forms.RadioButton();
@@ -67,15 +67,15 @@ namespace SelleMex
             this.checkGridPixel = new System.Windows.Forms.CheckBox();
             this.labelNsPerSample = new System.Windows.Forms.Label();
             this.comboBoxPort = new System.Windows.Forms.ComboBox();
-            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.groupConnection = new System.Windows.Forms.GroupBox();
             this.buttonConnect = new System.Windows.Forms.Button();
             this.adcTiming1 = new SelleMex.AdcTiming();
             this.channel0 = new SelleMex.Channel();
             this.channel1 = new SelleMex.Channel();
             this.channel2 = new SelleMex.Channel();
             this.channel3 = new SelleMex.Channel();
-            this.groupBox1.SuspendLayout();
-            this.groupBox2.SuspendLayout();
+            this.groupDivider.SuspendLayout();
+            this.groupMultiplier.SuspendLayout();
             this.groupStart.SuspendLayout();
             this.groupChannelCount.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.trackTime)).BeginInit();
@@ -87,7 +87,7 @@ namespace SelleMex
             this.groupTriggerChannel.SuspendLayout();
             this.groupTriggerDirection.SuspendLayout();
             this.groupGrid.SuspendLayout();
-            this.groupBox3.SuspendLayout();
+            this.groupConnection.SuspendLayout();
             this.SuspendLayout();
             // 
             // serialPort1
@@ -124,101 +124,101 @@ namespace SelleMex
             this.textSend.TabIndex = 6;
             this.textSend.Text = "ra";
             // 
-            // groupBox1
+            // groupDivider
             // 
-            this.groupBox1.Controls.Add(this.radioButton3);
-            this.groupBox1.Controls.Add(this.radioButton2);
-            this.groupBox1.Controls.Add(this.radioButton1);
-            this.groupBox1.Location = new System.Drawing.Point(1035, 8);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(102, 72);
-            this.groupBox1.TabIndex = 10;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Дільник z";
+            this.groupDivider.Controls.Add(this.radioDividerOff);
+            this.groupDivider.Controls.Add(this.radioDividerLow);
+            this.groupDivider.Controls.Add(this.radioDividerHi);
+            this.groupDivider.Location = new System.Drawing.Point(1035, 8);
+            this.groupDivider.Name = "groupDivider";
+            this.groupDivider.Size = new System.Drawing.Size(102, 72);
+            this.groupDivider.TabIndex = 10;
+            this.groupDivider.TabStop = false;
+            this.groupDivider.Text = "Дільник z";
             // 
-            // radioButton3
+            // radioDividerOff
             // 
-            this.radioButton3.AutoSize = true;
-            this.radioButton3.Location = new System.Drawing.Point(6, 55);
-            this.radioButton3.Name = "radioButton3";
-            this.radioButton3.Size = new System.Drawing.Size(39, 17);
-            this.radioButton3.TabIndex = 2;
-            this.radioButton3.TabStop = true;
-            this.radioButton3.Text = "Off";
-            this.radioButton3.UseVisualStyleBackColor = true;
-            this.radioButton3.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioDividerOff.AutoSize = true;
+            this.radioDividerOff.Location = new System.Drawing.Point(6, 55);
+            this.radioDividerOff.Name = "radioDividerOff";
+            this.radioDividerOff.Size = new System.Drawing.Size(39, 17);
+            this.radioDividerOff.TabIndex = 2;
+            this.radioDividerOff.TabStop = true;
+            this.radioDividerOff.Text = "Off";
+            this.radioDividerOff.UseVisualStyleBackColor = true;
+            this.radioDividerOff.CheckedChanged += new System.EventHandler(this.radioDivider_CheckedChanged);
             // 
-            // radioButton2
+            // radioDividerLow
             // 
-            this.radioButton2.AutoSize = true;
-            this.radioButton2.Location = new System.Drawing.Point(6, 37);
-            this.radioButton2.Name = "radioButton2";
-            this.radioButton2.Size = new System.Drawing.Size(45, 17);
-            this.radioButton2.TabIndex = 1;
-            this.radioButton2.TabStop = true;
-            this.radioButton2.Text = "Low";
-            this.radioButton2.UseVisualStyleBackColor = true;
-            this.radioButton2.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioDividerLow.AutoSize = true;
+            this.radioDividerLow.Location = new System.Drawing.Point(6, 37);
+            this.radioDividerLow.Name = "radioDividerLow";
+            this.radioDividerLow.Size = new System.Drawing.Size(45, 17);
+            this.radioDividerLow.TabIndex = 1;
+            this.radioDividerLow.TabStop = true;
+            this.radioDividerLow.Text = "Low";
+            this.radioDividerLow.UseVisualStyleBackColor = true;
+            this.radioDividerLow.CheckedChanged += new System.EventHandler(this.radioDivider_CheckedChanged);
             // 
-            // radioButton1
+            // radioDividerHi
             // 
-            this.radioButton1.AutoSize = true;
-            this.radioButton1.Location = new System.Drawing.Point(6, 19);
-            this.radioButton1.Name = "radioButton1";
-            this.radioButton1.Size = new System.Drawing.Size(35, 17);
-            this.radioButton1.TabIndex = 0;
-            this.radioButton1.TabStop = true;
-            this.radioButton1.Text = "Hi";
-            this.radioButton1.UseVisualStyleBackColor = true;
-            this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioDividerHi.AutoSize = true;
+            this.radioDividerHi.Location = new System.Drawing.Point(6, 19);
+            this.radioDividerHi.Name = "radioDividerHi";
+            this.radioDividerHi.Size = new System.Drawing.Size(35, 17);
+            this.radioDividerHi.TabIndex = 0;
+            this.radioDividerHi.TabStop = true;
+            this.radioDividerHi.Text = "Hi";
+            this.radioDividerHi.UseVisualStyleBackColor = true;
+            this.radioDividerHi.CheckedChanged += new System.EventHandler(this.radioDivider_CheckedChanged);
             // 
-            // groupBox2
+            // groupMultiplier
             // 
-            this.groupBox2.Controls.Add(this.radioButton4);
-            this.groupBox2.Controls.Add(this.radioButton5);
-            this.groupBox2.Controls.Add(this.radioButton6);
-            this.groupBox2.Location = new System.Drawing.Point(1035, 86);
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(102, 72);
-            this.groupBox2.TabIndex = 11;
-            this.groupBox2.TabStop = false;
-            this.groupBox2.Text = "Множник x";
+            this.groupMultiplier.Controls.Add(this.radioMultiplierOff);
+            this.groupMultiplier.Controls.Add(this.radioMultiplierLow);
+            this.groupMultiplier.Controls.Add(this.radioMultiplierHi);
+            this.groupMultiplier.Location = new System.Drawing.Point(1035, 86);
+            this.groupMultiplier.Name = "groupMultiplier";
+            this.groupMultiplier.Size = new System.Drawing.Size(102, 72);
+            this.groupMultiplier.TabIndex = 11;
+            this.groupMultiplier.TabStop = false;
+            this.groupMultiplier.Text = "Множник x";
             // 
-            // radioButton4
+            // radioMultiplierOff
             // 
-            this.radioButton4.AutoSize = true;
-            this.radioButton4.Location = new System.Drawing.Point(6, 55);
-            this.radioButton4.Name = "radioButton4";
-            this.radioButton4.Size = new System.Drawing.Size(39, 17);
-            this.radioButton4.TabIndex = 2;
-            this.radioButton4.TabStop = true;
-            this.radioButton4.Text = "Off";
-            this.radioButton4.UseVisualStyleBackColor = true;
-            this.radioButton4.CheckedChanged += new System.EventHandler(this.radioButton6_CheckedChanged);
+            this.radioMultiplierOff.AutoSize = true;
+            this.radioMultiplierOff.Location = new System.Drawing.Point(6, 55);
+            this.radioMultiplierOff.Name = "radioMultiplierOff";
+            this.radioMultiplierOff.Size = new System.Drawing.Size(39, 17);
+            this.radioMultiplierOff.TabIndex = 2;
+            this.radioMultiplierOff.TabStop = true;
+            this.radioMultiplierOff.Text = "Off";
+            this.radioMultiplierOff.UseVisualStyleBackColor = true;
+            this.radioMultiplierOff.CheckedChanged += new System.EventHandler(this.radioMultiplier_CheckedChanged);
             // 
-            // radioButton5
+            // radioMultiplierLow
             // 
-            this.radioButton5.AutoSize = true;
-            this.radioButton5.Location = new System.Drawing.Point(6, 37);
-            this.radioButton5.Name = "radioButton5";
-            this.radioButton5.Size = new System.Drawing.Size(45, 17);
-            this.radioButton5.TabIndex = 1;
-            this.radioButton5.TabStop = true;
-            this.radioButton5.Text = "Low";
-            this.radioButton5.UseVisualStyleBackColor = true;
-            this.radioButton5.CheckedChanged += new System.EventHandler(this.radioButton6_CheckedChanged);
+            this.radioMultiplierLow.AutoSize = true;
+            this.radioMultiplierLow.Location = new System.Drawing.Point(6, 37);
+            this.radioMultiplierLow.Name = "radioMultiplierLow";
+            this.radioMultiplierLow.Size = new System.Drawing.Size(45, 17);
+            this.radioMultiplierLow.TabIndex = 1;
+            this.radioMultiplierLow.TabStop = true;
+            this.radioMultiplierLow.Text = "Low";
+            this.radioMultiplierLow.UseVisualStyleBackColor = true;
+            this.radioMultiplierLow.CheckedChanged += new System.EventHandler(this.radioMultiplier_CheckedChanged);
             // 
-            // radioButton6
+            // radioMultiplierHi
             // 
-            this.radioButton6.AutoSize = true;
-            this.radioButton6.Location = new System.Drawing.Point(6, 19);
-            this.radioButton6.Name = "radioButton6";
-            this.radioButton6.Size = new System.Drawing.Size(35, 17);
-            this.radioButton6.TabIndex = 0;
-            this.radioButton6.TabStop = true;
-            this.radioButton6.Text = "Hi";
-            this.radioButton6.UseVisualStyleBackColor = true;
-            this.radioButton6.CheckedChanged += new System.EventHandler(this.radioButton6_CheckedChanged);
+            this.radioMultiplierHi.AutoSize = true;
+            this.radioMultiplierHi.Location = new System.Drawing.Point(6, 19);
+            this.radioMultiplierHi.Name = "radioMultiplierHi";
+            this.radioMultiplierHi.Size = new System.Drawing.Size(35, 17);
+            this.radioMultiplierHi.TabIndex = 0;
+            this.radioMultiplierHi.TabStop = true;
+            this.radioMultiplierHi.Text = "Hi";
+            this.radioMultiplierHi.UseVisualStyleBackColor = true;
+            this.radioMultiplierHi.CheckedChanged += new System.EventHandler(this.radioMultiplier_CheckedChanged);
             // 
             // AnT
             // 
@@ -647,16 +647,16 @@ namespace SelleMex
             this.comboBoxPort.Size = new System.Drawing.Size(97, 21);
             this.comboBoxPort.TabIndex = 35;
             // 
-            // groupBox3
+            // groupConnection
             // 
-            this.groupBox3.Controls.Add(this.buttonConnect);
-            this.groupBox3.Controls.Add(this.comboBoxPort);
-            this.groupBox3.Location = new System.Drawing.Point(12, 100);
-            this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new System.Drawing.Size(202, 51);
-            this.groupBox3.TabIndex = 36;
-            this.groupBox3.TabStop = false;
-            this.groupBox3.Text = "Підключення";
+            this.groupConnection.Controls.Add(this.buttonConnect);
+            this.groupConnection.Controls.Add(this.comboBoxPort);
+            this.groupConnection.Location = new System.Drawing.Point(12, 100);
+            this.groupConnection.Name = "groupConnection";
+            this.groupConnection.Size = new System.Drawing.Size(202, 51);
+            this.groupConnection.TabIndex = 36;
+            this.groupConnection.TabStop = false;
+            this.groupConnection.Text = "Підключення";
             // 
             // buttonConnect
             // 
@@ -708,7 +708,7 @@ namespace SelleMex
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1264, 879);
-            this.Controls.Add(this.groupBox3);
+            this.Controls.Add(this.groupConnection);
             this.Controls.Add(this.adcTiming1);
             this.Controls.Add(this.channel0);
             this.Controls.Add(this.groupGrid);
@@ -725,17 +725,17 @@ namespace SelleMex
             this.Controls.Add(this.AnT);
             this.Controls.Add(this.textSend);
             this.Controls.Add(this.buttonSend);
-            this.Controls.Add(this.groupBox2);
-            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.groupMultiplier);
+            this.Controls.Add(this.groupDivider);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FormOsc";
             this.Text = "SelleMex";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormOsc_FormClosing);
             this.Load += new System.EventHandler(this.FormOsc_Load);
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
-            this.groupBox2.ResumeLayout(false);
-            this.groupBox2.PerformLayout();
+            this.groupDivider.ResumeLayout(false);
+            this.groupDivider.PerformLayout();
+            this.groupMultiplier.ResumeLayout(false);
+            this.groupMultiplier.PerformLayout();
             this.groupStart.ResumeLayout(false);
             this.groupStart.PerformLayout();
             this.groupChannelCount.ResumeLayout(false);
@@ -754,7 +754,7 @@ namespace SelleMex
             this.groupTriggerDirection.PerformLayout();
             this.groupGrid.ResumeLayout(false);
             this.groupGrid.PerformLayout();
-            this.groupBox3.ResumeLayout(false);
+            this.groupConnection.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -763,14 +763,14 @@ namespace SelleMex
         private System.Windows.Forms.ListBox listBox1;
         private System.Windows.Forms.Button buttonSend;
         private System.Windows.Forms.TextBox textSend;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.RadioButton radioButton3;
-        private System.Windows.Forms.RadioButton radioButton2;
-        private System.Windows.Forms.RadioButton radioButton1;
-        private System.Windows.Forms.GroupBox groupBox2;
-        private System.Windows.Forms.RadioButton radioButton4;
-        private System.Windows.Forms.RadioButton radioButton5;
-        private System.Windows.Forms.RadioButton radioButton6;
+        private System.Windows.Forms.GroupBox groupDivider;
+        private System.Windows.Forms.RadioButton radioDividerOff;
+        private System.Windows.Forms.RadioButton radioDividerLow;
+        private System.Windows.Forms.RadioButton radioDividerHi;
+        private System.Windows.Forms.GroupBox groupMultiplier;
+        private System.Windows.Forms.RadioButton radioMultiplierOff;
+        private System.Windows.Forms.RadioButton radioMultiplierLow;
+        private System.Windows.Forms.RadioButton radioMultiplierHi;
         private Tao.Platform.Windows.SimpleOpenGlControl AnT;
         private System.Windows.Forms.GroupBox groupStart;
         private System.Windows.Forms.RadioButton radioStartOff;
@@ -814,7 +814,7 @@ namespace SelleMex
         private Channel channel0;
         private AdcTiming adcTiming1;
         private System.Windows.Forms.ComboBox comboBoxPort;
-        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.GroupBox groupConnection;
         private System.Windows.Forms.Button buttonConnect;
     }
 }

@@ -305,18 +305,18 @@ namespace SelleMex
             sendCmd(textSend.Text);
         }
 
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void radioDivider_CheckedChanged(object sender, EventArgs e)
         {
-            if (radioButton1.Checked) sendCmd("z1");
-            if (radioButton2.Checked) sendCmd("z2");
-            if (radioButton3.Checked) sendCmd("z3");
+            if (radioDividerHi.Checked) sendCmd("z1");
+            if (radioDividerLow.Checked) sendCmd("z2");
+            if (radioDividerOff.Checked) sendCmd("z3");
         }
 
-        private void radioButton6_CheckedChanged(object sender, EventArgs e)
+        private void radioMultiplier_CheckedChanged(object sender, EventArgs e)
         {
-            if (radioButton6.Checked) sendCmd("x1");
-            if (radioButton5.Checked) sendCmd("x2");
-            if (radioButton4.Checked) sendCmd("x3");
+            if (radioMultiplierHi.Checked) sendCmd("x1");
+            if (radioMultiplierLow.Checked) sendCmd("x2");
+            if (radioMultiplierOff.Checked) sendCmd("x3");
         }
 
         private void FormOsc_FormClosing(object sender, FormClosingEventArgs e)
