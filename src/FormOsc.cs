@@ -28,12 +28,12 @@ namespace SelleMex
             Glut.glutInit();                                                        //ініціалізація бібліотеки Glut 
             Glut.glutInitDisplayMode(Glut.GLUT_RGB | Glut.GLUT_DOUBLE | Glut.GLUT_DEPTH);
             Gl.glClearColor(0, 0, 0, 1);                                            //колір фону
-            Gl.glViewport(0, 0, (int)(AnT.Width), (int)(AnT.Height));                //положення камери
+            Gl.glViewport(0, 0, AnT.Width, AnT.Height);                             //положення камери
 
             Gl.glMatrixMode(Gl.GL_PROJECTION);
             Gl.glLoadIdentity();
             // Top and bottom are swapped so that Y grows downward like window pixels.
-            Glu.gluOrtho2D(0, (float)(AnT.Width), (float)(AnT.Height), 0);         //спроектувати проекцію нашої сцени на площину в нашому віконці
+            Glu.gluOrtho2D(0, AnT.Width, AnT.Height, 0);                            //спроектувати проекцію нашої сцени на площину в нашому віконці
             Gl.glMatrixMode(Gl.GL_MODELVIEW);                                       //перехід до матриці видових перетворень
             Gl.glLoadIdentity();
 
@@ -96,8 +96,8 @@ namespace SelleMex
                 Gl.glBegin(Gl.GL_LINE_STRIP);
                 // Converts a grid time in microseconds back to a pixel x at one sample per pixel.
                 float xc = (i * 1000) / nsPerSample;
-                Gl.glVertex2d((float)xc, 0);
-                Gl.glVertex2d((float)xc, AnT.Height);
+                Gl.glVertex2d(xc, 0);
+                Gl.glVertex2d(xc, AnT.Height);
                 Gl.glEnd();
             }
 
@@ -128,8 +128,8 @@ namespace SelleMex
                     float bright = x % 100 == 0 ? 0.2f : 0.05f;
                     Gl.glColor3f(bright, bright, bright);
                     Gl.glBegin(Gl.GL_LINE_STRIP);
-                    Gl.glVertex2d((float)x, (float)0);
-                    Gl.glVertex2d((float)x, (float)AnT.Height - 0);
+                    Gl.glVertex2d(x, 0);
+                    Gl.glVertex2d(x, AnT.Height);
                     Gl.glEnd();
                 }
             }
@@ -138,8 +138,8 @@ namespace SelleMex
                 float bright = y % 100 == 0 ? 0.2f : 0.05f;
                 Gl.glColor3f(bright, bright, bright);
                 Gl.glBegin(Gl.GL_LINE_STRIP);
-                Gl.glVertex2d((float)0, (float)y);
-                Gl.glVertex2d((float)AnT.Width - 0, (float)y);
+                Gl.glVertex2d(0, y);
+                Gl.glVertex2d(AnT.Width, y);
                 Gl.glEnd();
             }
 
@@ -160,8 +160,8 @@ namespace SelleMex
                     Gl.glColor3f(bright, bright, bright);
                     Gl.glBegin(Gl.GL_LINE_STRIP);
                     float xc = (i * 1000) / nsPerSample;
-                    Gl.glVertex2d((float)xc, 0);
-                    Gl.glVertex2d((float)xc, AnT.Height);
+                    Gl.glVertex2d(xc, 0);
+                    Gl.glVertex2d(xc, AnT.Height);
                     Gl.glEnd();
                 }
             }
@@ -192,7 +192,7 @@ namespace SelleMex
             foreach (Channel c in channels)
             {
                 Gl.glColor3f(c.color[0], c.color[1], c.color[2]);
-                drawStrip(c.printSamples, (int)sampleOffset);
+                drawStrip(c.printSamples, sampleOffset);
             }
 
             Gl.glFlush();                                                           //Виконати усі операції перерисовки сцени у буфері
@@ -284,7 +284,7 @@ namespace SelleMex
                         foreach (var s in words) channels[i++].addSample(int.Parse(s));
                     Channel.newSample();
                 }
-                catch (Exception) {; }
+                catch (Exception) { }
             }
 
         }
