@@ -93,7 +93,7 @@ namespace SelleMex
             this.PrefsBtn.TextLocation_X = 9;
             this.PrefsBtn.TextLocation_Y = 4;
             this.PrefsBtn.UseVisualStyleBackColor = true;
-            this.PrefsBtn.Click += new System.EventHandler(this.PropBtn_Click);
+            this.PrefsBtn.Click += new System.EventHandler(this.PrefsBtn_Click);
             // 
             // InsertBtn
             // 

@@ -362,10 +362,9 @@ namespace SelleMex
         }
 
         // "Властивості"
-        private void PropBtn_Click(object sender, EventArgs e)
+        private void PrefsBtn_Click(object sender, EventArgs e)
         {
-            // This handler is wired to PrefsBtn's Click event, and PrefsBtn is the selected tab
-            // here.
+            // The PrefsBtn handler follows the same scheme, with PrefsBtn as the selected tab.
             this.EditBtn.ChangeColorMouseHC = true;
             this.DataBtn.ChangeColorMouseHC = true;
             this.ExpBtn.ChangeColorMouseHC = true;
