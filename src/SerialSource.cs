@@ -15,9 +15,9 @@ namespace SelleMex
         SerialPort serialPort;
         bool disconnectPending;
 
-        public SerialSource(string pn)
+        public SerialSource(string portName)
         {
-            serialPort = new SerialPort(pn)
+            serialPort = new SerialPort(portName)
             {
                 DataBits = 8,
                 BaudRate = 115200,
@@ -51,21 +51,21 @@ namespace SelleMex
                 if (OnUpdateLabel != null)
                     OnUpdateLabel("Підключення...");
                 serialPort.Open();
-                string[] a = new string[3];
+                string[] banner = new string[3];
                 // Exactly three banner lines are read with the 5000 ms timeout. A timeout here
                 // reaches the outer catch and is reported as a connection error.
-                for (int i = 0; i < 3; i++) a[i] = serialPort.ReadLine();
+                for (int i = 0; i < 3; i++) banner[i] = serialPort.ReadLine();
                 var isCorrectDevice = false;
                 // A match is case-sensitive here because lowercasing happens only in the read
                 // loop. One matching line out of the three is enough.
-                foreach (var b in a)
+                foreach (var line in banner)
                 {
-                    if (b.Contains("SLab"))
+                    if (line.Contains("SLab"))
                     {
                         isCorrectDevice = true;
                         break;
                     }
-                    if (b.Contains("AS"))
+                    if (line.Contains("AS"))
                     {
                         isCorrectDevice = true;
                         break;
@@ -115,17 +115,17 @@ namespace SelleMex
 
                             try
                             {
-                                var xparts = s.Split(new[] { '|' });
+                                var parts = s.Split(new[] { '|' });
                                 // Only the first two characters form the key. Shorter labels, a
                                 // missing '|' or unparsable numbers throw and drop only that
                                 // segment.
-                                var label = xparts[0].Substring(0, 2);
+                                var label = parts[0].Substring(0, 2);
 
-                                if (xparts[1].Contains("x")) // i.e. d06: 34,5x36,6
+                                if (parts[1].Contains("x")) // i.e. d06: 34,5x36,6
                                 {
                                     // this goes to the "second value"
-                                    var v1 = xparts[1].Split(new[] { 'x' })[1];
-                                    xparts[1] = xparts[1].Split(new[] { 'x' })[0];
+                                    var v1 = parts[1].Split(new[] { 'x' })[1];
+                                    parts[1] = parts[1].Split(new[] { 'x' })[0];
                                     if (sensorsData.Contains(label + "1"))
                                         sensorsData[label + "1"] = double.Parse(v1);
                                     else
@@ -133,16 +133,15 @@ namespace SelleMex
                                 }
 
                                 if (sensorsData.Contains(label))
-                                    sensorsData[label] = double.Parse(xparts[1]);
+                                    sensorsData[label] = double.Parse(parts[1]);
                                 else
-                                    sensorsData.Add(label, double.Parse(xparts[1]));
+                                    sensorsData.Add(label, double.Parse(parts[1]));
 
                                 if (OnUpdateStatus != null)
                                 {
                                     // Handlers receive the same table that this thread keeps
                                     // updating.
-                                    ProgressEventArgs args = new ProgressEventArgs(label, sensorsData);
-                                    OnUpdateStatus(this, args);
+                                    OnUpdateStatus(this, new ProgressEventArgs(label, sensorsData));
                                 }
                             }
                             catch (Exception ex) { Debug.WriteLine("discard " + ex.Message); }
