@@ -16,9 +16,9 @@ namespace SelleMex
         public bool selfDetach;             //  flag that tells Form1 to retreive data from this class
         public Converter.Units exp = Converter.Units.None;
         bool twoValues = false;             //  used by quad sensors
-        public void setSelected(bool s)
+        public void setSelected(bool selected)
         {
-            isSelected = s;
+            isSelected = selected;
             if (isSelected) dataStorage.setTableToView(sName);
         }
         public SensorWorker(string name, DataStorage ds)
@@ -72,13 +72,13 @@ namespace SelleMex
             if (isActive)
             {
                 // Rounded to two decimals before storing, e.g. 3.14159 becomes 3.14.
-                double tmp = Math.Round(storedValue, 2);
+                double value = Math.Round(storedValue, 2);
                 if (twoValues)
                 {
-                    double tmp1 = Math.Round(storedValue1, 2);
-                    dataStorage.pushTwoData(sName, tmp, tmp1);
+                    double value1 = Math.Round(storedValue1, 2);
+                    dataStorage.pushTwoData(sName, value, value1);
                 }
-                else dataStorage.pushData(sName, tmp);
+                else dataStorage.pushData(sName, value);
                 //  since data in tb has been just renewed, update chart
                 if (isSelected) dataStorage.setTableToView(sName);
             }
