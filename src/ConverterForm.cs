@@ -293,7 +293,7 @@ namespace SelleMex
     {
         private Color color = System.Drawing.Color.FromName("Teal");
         private Color m_hovercolor = System.Drawing.Color.FromArgb(0, 0, 140);
-        private Color clr1;
+        private Color colorBeforeHover;
         private Color clickcolor = System.Drawing.Color.FromArgb(160, 180, 200);
         private Color txt_hovercolor = System.Drawing.Color.FromName("Black");
         private string text = "_";
@@ -354,14 +354,14 @@ namespace SelleMex
             base.OnMouseEnter(e);
             // The colour in use before hover is saved so that leaving and releasing can restore
             // it.
-            clr1 = color;
+            colorBeforeHover = color;
             color = m_hovercolor;
             return;
         }
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
-            color = clr1;
+            color = colorBeforeHover;
             return;
         }
         protected override void OnMouseDown(MouseEventArgs mevent)
@@ -375,7 +375,7 @@ namespace SelleMex
             base.OnMouseUp(mevent);
             // Release restores the colour saved on enter, not the hover colour, even while the
             // pointer is still over the button.
-            color = clr1;
+            color = colorBeforeHover;
             return;
         }
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs pe)
