@@ -13,7 +13,7 @@ namespace SelleMex
         double storedValue1;                //  the value from quad sensors
         public bool isActive = true;        //  flag if this element is to be updated
         public bool isSelected = false;     //  flag if it's selected in sensorbar
-        public bool selfDetach;             //  flag that tells Form1 to retreive data from this class
+        public bool selfDetach;             //  flag that tells MainForm to retreive data from this class
         public Converter.Units exp = Converter.Units.None;
         bool twoValues = false;             //  used by quad sensors
         public void setSelected(bool selected)
