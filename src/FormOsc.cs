@@ -325,7 +325,7 @@ namespace SelleMex
             serialPort1.Close();
         }
 
-        private void radioRTOnce_CheckedChanged(object sender, EventArgs e)
+        private void radioStartOnce_CheckedChanged(object sender, EventArgs e)
         {
             if (radioStartOnce.Checked) //перед спуском одиночного запуску
             {
