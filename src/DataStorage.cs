@@ -281,16 +281,16 @@ namespace SelleMex
                 dataSet.Tables["annotations"].Columns.Add("text").DataType = typeof(string);
             }
 
-            double tim = 0;
+            double noteTime = 0;
             try
             {
                 // This throws when no cell is selected or when the cell is not a double (for
                 // example, in an empty row). The catch reports both cases to the user.
                 var index = table.SelectedCells[0].RowIndex;
-                tim = (double)table.Rows[index].Cells[0].Value;
+                noteTime = (double)table.Rows[index].Cells[0].Value;
                 // The sensor tables find a note by its time, and a second note at that time would
                 // give their rows two parents, so it is refused like the errors above.
-                if (dataSet.Tables["annotations"].Rows.Cast<DataRow>().Any(r => (double)r["time"] == tim))
+                if (dataSet.Tables["annotations"].Rows.Cast<DataRow>().Any(r => (double)r["time"] == noteTime))
                 {
                     MessageBox.Show("Помилка при додаванні примітки!");
                     return;
@@ -298,7 +298,7 @@ namespace SelleMex
                 var resultText = Interaction.InputBox("Введіть назву події", "Аннотація");
                 // An empty input or a cancelled input box adds nothing.
                 if (resultText.Length == 0) return;
-                dataSet.Tables["annotations"].Rows.Add(tim, resultText);
+                dataSet.Tables["annotations"].Rows.Add(noteTime, resultText);
             }
             catch
             {
@@ -323,17 +323,17 @@ namespace SelleMex
                     }
                 }
 
-            var annt = new VerticalLineAnnotation();
-            annt.AxisX = chart.ChartAreas[0].AxisX;
-            annt.IsInfinitive = true;
-            annt.ClipToChartArea = chart.ChartAreas[0].Name;
+            var noteLine = new VerticalLineAnnotation();
+            noteLine.AxisX = chart.ChartAreas[0].AxisX;
+            noteLine.IsInfinitive = true;
+            noteLine.ClipToChartArea = chart.ChartAreas[0].Name;
             // The name is built from the time, and a time holds one note, so no two lines share
             // a name.
-            annt.Name = "line" + tim;
-            annt.LineColor = Color.Red;
-            annt.LineWidth = 3;
-            annt.X = tim;
-            chart.Annotations.Add(annt);
+            noteLine.Name = "line" + noteTime;
+            noteLine.LineColor = Color.Red;
+            noteLine.LineWidth = 3;
+            noteLine.X = noteTime;
+            chart.Annotations.Add(noteLine);
         }
 
         /// <summary>
